@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Eases the right ankle towards a fixed Euler target (default 180, -90, -90) each frame.
+/// </summary>
+public class PieDerRotacion : MonoBehaviour
+{
+    public GameObject tobilloDerecho;
+    public int X = 180;
+   public float Y = -90;
+   public float Z = -90;
+    void Update()
+    {
+        // Slerp starts from this object's rotation, not the ankle's, with a factor of deltaTime
+        // times 5.
+        Quaternion ArmRotation = Quaternion.Euler(X, Y, Z);
+
+        // Dampen towards the target rotation
+        tobilloDerecho.transform.rotation = Quaternion.Slerp(transform.rotation, ArmRotation, Time.deltaTime * 5.0f);
+    }
+}

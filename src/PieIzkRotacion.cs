@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Eases the left ankle towards a fixed Euler target (default 0, 90, -90) each frame.
+/// </summary>
+public class PieIzkRotacion : MonoBehaviour
+{
+   public GameObject tobilloIzkierdo;
+    public int X = 0;
+   public float Y = 90;
+   public float Z = -90;
+    void Update()
+    {
+        // Slerp starts from this object's rotation, not the ankle's, with a factor of deltaTime
+        // times 5.
+        Quaternion ArmRotation = Quaternion.Euler(X, Y, Z);
+
+        // Dampen towards the target rotation
+        tobilloIzkierdo.transform.rotation = Quaternion.Slerp(transform.rotation, ArmRotation, Time.deltaTime * 5.0f);
+    }
+}
