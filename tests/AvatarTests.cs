@@ -1,0 +1,27 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Jobs F1-F2: the ankle scripts, each on its ankle, easing it over frames.
+/// </summary>
+public class AvatarTests : SceneTest
+{
+    [Fact]
+    public void EachAnkleEasesTowardsItsTarget()
+    {
+        GameObject right = new GameObject("tobilloDerecho");
+        right.AddComponent<PieDerRotacion>().tobilloDerecho = right;
+        GameObject left = new GameObject("tobilloIzkierdo");
+        left.AddComponent<PieIzkRotacion>().tobilloIzkierdo = left;
+
+        FrameLoop.RunFrame(0.1f);
+        AssertRotation(Quaternion.Slerp(Quaternion.identity, Quaternion.Euler(180, -90, -90), 0.5f), right.transform.rotation);
+        AssertRotation(Quaternion.Slerp(Quaternion.identity, Quaternion.Euler(0, 90, -90), 0.5f), left.transform.rotation);
+        for (int frame = 0; frame < 30; frame++)
+        {
+            FrameLoop.RunFrame(0.1f);
+        }
+        AssertRotation(Quaternion.Euler(180, -90, -90), right.transform.rotation);
+        AssertRotation(Quaternion.Euler(0, 90, -90), left.transform.rotation);
+    }
+}
