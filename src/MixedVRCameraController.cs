@@ -59,14 +59,13 @@ public class MixedVRCameraController : MonoBehaviour {
 			else {
 				transform.localRotation = InputTracking.GetLocalRotation(XRNode.CenterEye);
 			}
-      if (Input.GetKey(KeyCode.Escape)) {
+      if (Input.GetKeyDown(KeyCode.Escape)) {
 			   SceneManager.LoadScene(0);
 			 }
 			}
 
-      // In VR, Escape toggles VR off instead of leaving the scene; GetKey fires every frame while
-      // held.
-      if (XRSettings.enabled && Input.GetKey(KeyCode.Escape)) {
+      // In VR, Escape toggles VR off instead of leaving the scene; GetKeyDown fires once per press.
+      if (XRSettings.enabled && Input.GetKeyDown(KeyCode.Escape)) {
         ToggleVR();
 		  }
 

@@ -11,11 +11,10 @@ public class PieDerRotacion : MonoBehaviour
    public float Z = -90;
     void Update()
     {
-        // Slerp starts from this object's rotation, not the ankle's, with a factor of deltaTime
-        // times 5.
+        // Slerp starts from the ankle's rotation, with a factor of deltaTime times 5.
         Quaternion ArmRotation = Quaternion.Euler(X, Y, Z);
 
         // Dampen towards the target rotation
-        tobilloDerecho.transform.rotation = Quaternion.Slerp(transform.rotation, ArmRotation, Time.deltaTime * 5.0f);
+        tobilloDerecho.transform.rotation = Quaternion.Slerp(tobilloDerecho.transform.rotation, ArmRotation, Time.deltaTime * 5.0f);
     }
 }

@@ -2,17 +2,19 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs F1-F2: the ankle scripts, each on its ankle, easing it over frames.
+/// Jobs F1-F2: the ankle scripts, on the turned avatar beside the ankles, easing each ankle over frames.
 /// </summary>
 public class AvatarTests : SceneTest
 {
     [Fact]
     public void EachAnkleEasesTowardsItsTarget()
     {
+        GameObject avatar = new GameObject("avatar");
+        avatar.transform.rotation = Quaternion.Euler(0, 45, 0);
         GameObject right = new GameObject("tobilloDerecho");
-        right.AddComponent<PieDerRotacion>().tobilloDerecho = right;
+        avatar.AddComponent<PieDerRotacion>().tobilloDerecho = right;
         GameObject left = new GameObject("tobilloIzkierdo");
-        left.AddComponent<PieIzkRotacion>().tobilloIzkierdo = left;
+        avatar.AddComponent<PieIzkRotacion>().tobilloIzkierdo = left;
 
         FrameLoop.RunFrame(0.1f);
         AssertRotation(Quaternion.Slerp(Quaternion.identity, Quaternion.Euler(180, -90, -90), 0.5f), right.transform.rotation);

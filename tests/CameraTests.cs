@@ -85,14 +85,18 @@ public class CameraTests : SceneTest
     }
 
     [Fact]
-    public void EscapeTurnsXROffWithXRAndLoadsSceneZeroWithout()
+    public void EscapeTurnsXROffWithXRAndLoadsSceneZeroWithoutOncePerPress()
     {
         MakeCamera();
         XRSettings.enabled = true;
         Input.keysHeld.Add(KeyCode.Escape);
         FrameLoop.RunFrame(0.1f);
         Assert.False(XRSettings.enabled);
+        FrameLoop.RunFrame(0.1f);
         Assert.Null(SceneManager.sceneAskedFor);
+        Input.keysHeld.Clear();
+        FrameLoop.RunFrame(0.1f);
+        Input.keysHeld.Add(KeyCode.Escape);
         FrameLoop.RunFrame(0.1f);
         Assert.Equal(0, SceneManager.sceneAskedFor);
     }

@@ -53,13 +53,17 @@ namespace UnityEngine
                     routines.Add(entry);
                 }
             }
+            Input.keysHeldLastFrame.Clear();
+            Input.keysHeldLastFrame.UnionWith(Input.keysHeld);
         }
 
         /// <summary>
-        /// Forgets every behaviour and coroutine and sets game time back to 0, as for a new scene.
+        /// Forgets every behaviour, coroutine and the keys held in the last frame, and sets game time back to
+        /// 0, as for a new scene.
         /// </summary>
         public static void Clear()
         {
+            Input.keysHeldLastFrame.Clear();
             added.Clear();
             started.Clear();
             routines.Clear();

@@ -4,12 +4,14 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     /// <summary>
-    /// Axis values and held keys, as set by the host or a test; an axis never set reads 0.
+    /// Axis values and held keys, as set by the host or a test; an axis never set reads 0. A key is down in
+    /// the frame where it is held and was not held as the frame before ended.
     /// </summary>
     public static class Input
     {
         public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> keysHeldLastFrame = new HashSet<KeyCode>();
 
         public static float GetAxis(string axisName)
         {
@@ -19,6 +21,11 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key)
         {
             return keysHeld.Contains(key);
+        }
+
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return keysHeld.Contains(key) && !keysHeldLastFrame.Contains(key);
         }
     }
 }
