@@ -34,7 +34,6 @@ public class SingularityManager : MonoBehaviour
     public bool finalizoObra;
     private int tiempo_transcurrido;
     private int tiempo_memoria;
-    private int time;
     /// <summary>
     /// Show length in seconds; the countdown starts here and scenes are keyed to seconds left.
     /// </summary>
@@ -169,8 +168,7 @@ public class SingularityManager : MonoBehaviour
               // Seconds left = TiempoEmpieza - (tiempoObra - tiempo_memoria). For example,
               // tiempoObra 200 and tiempo_memoria 0 give 900 - 200 = 700.
               tiempo_transcurrido = ((int)tiempoObra) - tiempo_memoria;
-              time = tiempo_transcurrido - TiempoEmpieza;
-              tiempoFinal = time * -1;
+              tiempoFinal = TiempoEmpieza - tiempo_transcurrido;
 
               // Runs once, on the first frame after the start. With 892 or more seconds left the
               // viewer counts as on time; otherwise the entry second is saved and the late-join
@@ -189,7 +187,7 @@ public class SingularityManager : MonoBehaviour
               // Each window puts a late joiner at the camera spot that window would have reached.
               // movCamara stops a second placement until it is reset.
               if(ingresoTarde==true){
-                if(tiempoFinal <= 900 && tiempoFinal >= 757 && movCamara==false){
+                if(tiempoFinal <= TiempoEmpieza && tiempoFinal >= 757 && movCamara==false){
           posX = 0f;
           posY = 0.92f;
           posZ = -1.69f;
@@ -256,7 +254,7 @@ public class SingularityManager : MonoBehaviour
 
         // The integer-second checks with == match every frame during that second, so actions
         // inside them repeat for the whole second.
-        if (tiempoFinal <= 900 && tiempoFinal >= 580)
+        if (tiempoFinal <= TiempoEmpieza && tiempoFinal >= 580)
         {
           Escena1.SetActive(true);
         }
@@ -286,7 +284,7 @@ public class SingularityManager : MonoBehaviour
 
         // The early fly-through paths run only for on-time viewers or those who joined at 737 or
         // later. The && binds before ||, so this means (late && in range) || on time.
-        if(ingresoTarde==true && (tiempoIngreso >= 737 && tiempoIngreso <= 900) || ingresoTarde == false)
+        if(ingresoTarde==true && (tiempoIngreso >= 737 && tiempoIngreso <= TiempoEmpieza) || ingresoTarde == false)
         {
 
           if(tiempoFinal <= 736 && tiempoFinal >= 731)
