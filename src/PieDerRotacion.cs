@@ -12,9 +12,9 @@ public class PieDerRotacion : MonoBehaviour
     void Update()
     {
         // Slerp starts from the ankle's rotation, with a factor of deltaTime times 5.
-        Quaternion ArmRotation = Quaternion.Euler(X, Y, Z);
+        Quaternion TargetRotation = Quaternion.Euler(X, Y, Z);
 
         // Dampen towards the target rotation
-        tobilloDerecho.transform.rotation = Quaternion.Slerp(tobilloDerecho.transform.rotation, ArmRotation, Time.deltaTime * 5.0f);
+        tobilloDerecho.transform.rotation = Quaternion.Slerp(tobilloDerecho.transform.rotation, TargetRotation, Time.deltaTime * 5.0f);
     }
 }

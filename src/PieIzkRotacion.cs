@@ -12,9 +12,9 @@ public class PieIzkRotacion : MonoBehaviour
     void Update()
     {
         // Slerp starts from the ankle's rotation, with a factor of deltaTime times 5.
-        Quaternion ArmRotation = Quaternion.Euler(X, Y, Z);
+        Quaternion TargetRotation = Quaternion.Euler(X, Y, Z);
 
         // Dampen towards the target rotation
-        tobilloIzkierdo.transform.rotation = Quaternion.Slerp(tobilloIzkierdo.transform.rotation, ArmRotation, Time.deltaTime * 5.0f);
+        tobilloIzkierdo.transform.rotation = Quaternion.Slerp(tobilloIzkierdo.transform.rotation, TargetRotation, Time.deltaTime * 5.0f);
     }
 }
