@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs A1-A3: the animals' stages, switched by their animation events.
+/// The animals' stages, switched by their animation events.
 /// </summary>
 public class AnimalTests : SceneTest
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs F1-F2: the ankle scripts, on the turned avatar beside the ankles, easing each ankle over frames.
+/// The ankle scripts, on the turned avatar beside the ankles, easing each ankle over frames.
 /// </summary>
 public class AvatarTests : SceneTest
 {

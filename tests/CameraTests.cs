@@ -4,7 +4,7 @@ using UnityEngine.XR;
 using Xunit;
 
 /// <summary>
-/// Jobs C1-C5: MixedVRCameraController on a camera, run through the engine stand-in's frames.
+/// MixedVRCameraController on a camera, run through the engine stand-in's frames.
 /// </summary>
 public class CameraTests : SceneTest
 {

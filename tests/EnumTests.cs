@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// Job E1: EnumExtend gives the position enums' underlying ints.
+/// EnumExtend gives the position enums' underlying ints.
 /// </summary>
 public class EnumTests
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs M1-M2: the menu's handlers, called as its UI events call them.
+/// The menu's handlers, called as its UI events call them.
 /// </summary>
 public class MenuTests : SceneTest
 {

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Jobs S1-S8: the show scene and server of the start (example/Program.cs), run frame by frame.
+/// The show scene and server of the start (example/Program.cs), run frame by frame.
 /// </summary>
 public class ShowTests : SceneTest
 {
