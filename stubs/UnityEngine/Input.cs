@@ -18,11 +18,6 @@ namespace UnityEngine
             return axes.TryGetValue(axisName, out float value) ? value : 0f;
         }
 
-        public static bool GetKey(KeyCode key)
-        {
-            return keysHeld.Contains(key);
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             return keysHeld.Contains(key) && !keysHeldLastFrame.Contains(key);

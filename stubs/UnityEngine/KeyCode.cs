@@ -2,7 +2,7 @@
 namespace UnityEngine
 {
     /// <summary>
-    /// Keys that Input.GetKey can be asked about.
+    /// Keys that Input.GetKeyDown can be asked about.
     /// </summary>
     public enum KeyCode
     {
